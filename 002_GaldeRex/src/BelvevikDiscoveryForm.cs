@@ -61,6 +61,7 @@ namespace GaldeRex
         {
             addListViewColumns();
             discoveryService.newDiscoveredDevice += new BelvevikDiscoveryService.discoveredDevice(deviceBrowser_newDiscoveredDevice);
+            discoveryService.browseProgress += new BelvevikDiscoveryService.progressChanged(updateProgressBar);
             discoveryService.sendDiscoverRequest();
         }
 
@@ -164,6 +165,13 @@ namespace GaldeRex
                         toolStripProgressBar.Visible = false;
                         toolStripProgressBar.Value = 0;
                         toolStripHelpLabel.Visible = true;
+                    }
+                    // At 0 a browse starts: the bar shows in place of the help label until it ends.
+                    else if (progress == 0)
+                    {
+                        browseButton.Enabled = false;
+                        toolStripProgressBar.Visible = true;
+                        toolStripHelpLabel.Visible = false;
                     }
 
                 }

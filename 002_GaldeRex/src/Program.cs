@@ -1,0 +1,13 @@
+using System;
+
+namespace GaldeRex
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            new BelvevikDiscoveryForm().showAsStandaloneProgram();
+        }
+    }
+}
