@@ -166,9 +166,9 @@ namespace GaldeRex
                         toolStripProgressBar.Value = 0;
                         toolStripHelpLabel.Visible = true;
                     }
-                    // At 0 a browse starts: the bar shows in place of the help label until it ends.
                     else if (progress == 0)
                     {
+                        // At 0 a browse starts: the bar shows in place of the help label until it ends.
                         browseButton.Enabled = false;
                         toolStripProgressBar.Visible = true;
                         toolStripHelpLabel.Visible = false;
