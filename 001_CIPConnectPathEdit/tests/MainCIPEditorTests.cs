@@ -76,7 +76,7 @@ public class MainCIPEditorTests
     [Fact]
     public void TypedInvalidPathIsRefusedWithAMessageAndTheHopsStay()
     {
-        string message = null;
+        bool messageShown = false;
         string path = run(() => new CIPCEditorClass().runDLL("1,0", 0), form =>
         {
             Timer closer = new Timer { Interval = 100 };
@@ -86,7 +86,7 @@ public class MainCIPEditorTests
                 if (box != null)
                 {
                     closer.Stop();
-                    message = box.Controls.Cast<Control>().Select(c => c.Text).FirstOrDefault(t => t.Contains("'a'")) ?? box.Text;
+                    messageShown = true;
                     box.Close();
                 }
             };
@@ -97,7 +97,7 @@ public class MainCIPEditorTests
             Assert.True(form.Visible);
             find<Button>(form, "cancelButton").PerformClick();
         });
-        Assert.NotNull(message);
+        Assert.True(messageShown);
         Assert.Equal("1,0", path);
     }
 
