@@ -101,7 +101,7 @@ namespace GaldeRex
             this.helpButton.Text = "About";
             this.helpButton.ToolTipText = "Help";
             this.helpButton.Visible = false;
-            this.helpButton.Click += new System.EventHandler(this.aboutButton_Click);
+            this.helpButton.Click += new System.EventHandler(this.helpButton_Click);
             // 
             // helpDropDownButton
             // 

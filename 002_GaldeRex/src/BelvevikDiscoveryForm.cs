@@ -259,7 +259,7 @@ namespace GaldeRex
             discoveryService.removeTemporaryIPAddr(currentBelvevikDevice);
         }
 
-        private void aboutButton_Click(object sender, EventArgs e)
+        private void helpButton_Click(object sender, EventArgs e)
         {
             Help.ShowHelp(this, helpProvider.HelpNamespace);
         }
