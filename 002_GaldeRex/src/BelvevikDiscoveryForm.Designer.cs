@@ -28,8 +28,8 @@ namespace GaldeRex
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.belvevikDevicesListView = new System.Windows.Forms.ListView();
-            this.SeriallNumberCol = new System.Windows.Forms.ColumnHeader();
-            this.DeviceTypeCol = new System.Windows.Forms.ColumnHeader();
+            this.SerialNumberCol = new System.Windows.Forms.ColumnHeader();
+            this.DeviceNameCol = new System.Windows.Forms.ColumnHeader();
             this.IPAddressCol = new System.Windows.Forms.ColumnHeader();
             this.belvevikDevicesImageList = new System.Windows.Forms.ImageList(this.components);
             this.belvevikDevicesContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -144,8 +144,8 @@ namespace GaldeRex
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.belvevikDevicesListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.SeriallNumberCol,
-            this.DeviceTypeCol,
+            this.SerialNumberCol,
+            this.DeviceNameCol,
             this.IPAddressCol});
             this.belvevikDevicesListView.LargeImageList = this.belvevikDevicesImageList;
             this.belvevikDevicesListView.Location = new System.Drawing.Point(0, 25);
@@ -248,8 +248,8 @@ namespace GaldeRex
         private System.Windows.Forms.ToolStripMenuItem deviceDetailsMenuItem;
         private System.Windows.Forms.ToolStripMenuItem removeTempIPMenuItem;
         private System.Windows.Forms.ToolStripMenuItem WebPageMenuItem;
-        private System.Windows.Forms.ColumnHeader SeriallNumberCol;
-        private System.Windows.Forms.ColumnHeader DeviceTypeCol;
+        private System.Windows.Forms.ColumnHeader SerialNumberCol;
+        private System.Windows.Forms.ColumnHeader DeviceNameCol;
         private System.Windows.Forms.ColumnHeader IPAddressCol;
         private System.Windows.Forms.ToolStripMenuItem selectForPCBMenuItem;
         private System.Windows.Forms.ToolStripDropDownButton helpDropDownButton;
