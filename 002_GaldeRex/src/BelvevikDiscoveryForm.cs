@@ -60,19 +60,19 @@ namespace GaldeRex
         private void BelvevikDiscoveryForm_Load(object sender, EventArgs e)
         {
             addListViewColumns();
-            discoveryService.newDiscoveredDevice += new BelvevikDiscoveryService.discoveredDevice(deviceBrowser_newDiscoveredDevice);
+            discoveryService.newDiscoveredDevice += new BelvevikDiscoveryService.discoveredDevice(discoveryService_newDiscoveredDevice);
             discoveryService.browseProgress += new BelvevikDiscoveryService.progressChanged(updateProgressBar);
             discoveryService.sendDiscoverRequest();
         }
 
-        void deviceBrowser_newDiscoveredDevice(BelvevikDevice newDevice)
+        void discoveryService_newDiscoveredDevice(BelvevikDevice newDevice)
         {
 
             // Discovery replies arrive off the UI thread; this re-enters the same method on the UI
             // thread, where the actual list work happens.
             if (belvevikDevicesListView.InvokeRequired)
             {
-                SetNewBelvevikDevice dlg = new SetNewBelvevikDevice(deviceBrowser_newDiscoveredDevice);
+                SetNewBelvevikDevice dlg = new SetNewBelvevikDevice(discoveryService_newDiscoveredDevice);
 
                 this.Invoke(dlg, new object[] { newDevice });
             }
