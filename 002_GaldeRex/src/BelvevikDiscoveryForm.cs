@@ -80,10 +80,10 @@ namespace GaldeRex
             {
                 // Key is product type plus serial, so a repeat response from the same module
                 // replaces its tile rather than adding a second one.
-                string pidName = newDevice.getProductType() + "_" + newDevice.getSerialNumber();
+                string itemKey = newDevice.getProductType() + "_" + newDevice.getSerialNumber();
 
-                if (belvevikDevicesListView.Items.ContainsKey(pidName)) {
-                    belvevikDevicesListView.Items.RemoveByKey(pidName);
+                if (belvevikDevicesListView.Items.ContainsKey(itemKey)) {
+                    belvevikDevicesListView.Items.RemoveByKey(itemKey);
                 }
 
                 // Only product types with an icon in the image list get name, IP and highlight;
@@ -106,7 +106,7 @@ namespace GaldeRex
                     StringBuilder strNewDev = new StringBuilder();
                     strNewDev.Append("Sn: ");
                     strNewDev.Append(newDevice.getSerialNumber());
-                    ListViewItem lvItem = belvevikDevicesListView.Items.Add(pidName, strNewDev.ToString(), newDevice.getProductType());
+                    ListViewItem lvItem = belvevikDevicesListView.Items.Add(itemKey, strNewDev.ToString(), newDevice.getProductType());
                     lvItem.Tag = newDevice;
 
                     lvItem.SubItems.Add(newDevice.getModuleName());
@@ -121,7 +121,7 @@ namespace GaldeRex
                 }
                 else
                 {
-                    ListViewItem lvItem = belvevikDevicesListView.Items.Add(pidName, newDevice.getSerialNumber(), "Unknown");
+                    ListViewItem lvItem = belvevikDevicesListView.Items.Add(itemKey, newDevice.getSerialNumber(), "Unknown");
                     lvItem.Tag = newDevice;
                 }
 
